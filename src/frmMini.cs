@@ -18,6 +18,10 @@ namespace Diablo_III_Room_Number_Viewer
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                penBoard.Dispose();
+            }
             base.Dispose(disposing);
         }
         #region Windows Form 設計工具產生的程式碼
