@@ -20,7 +20,7 @@ namespace Diablo_III_Room_Number_Viewer
             }
             if (disposing)
             {
-                penBoard.Dispose();
+                penBorder.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -165,7 +165,7 @@ namespace Diablo_III_Room_Number_Viewer
         public Label tBox_Server;
         public Label tBox_NowGame;
 
-        private Pen penBoard = new Pen(Color.Black, 2);
+        private Pen penBorder = new Pen(Color.Black, 2);
 
         private int curr_x = 0;
         private int curr_y = 0;
@@ -187,7 +187,7 @@ namespace Diablo_III_Room_Number_Viewer
         {
             // The 2-pixel pen is inset by 2 on each side so the whole border stays visible on this
             // borderless form.
-            e.Graphics.DrawRectangle(penBoard, 2, 2, ClientRectangle.Width - 4, ClientRectangle.Height - 4);
+            e.Graphics.DrawRectangle(penBorder, 2, 2, ClientRectangle.Width - 4, ClientRectangle.Height - 4);
         }
 
         private void btn_Main_Click(object sender, EventArgs e)
